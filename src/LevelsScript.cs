@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 using admob;
 
@@ -9,7 +8,7 @@ public class LevelsScript : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        vp_DamageHandler.Counter = 0;
+        Damage.Counter = 0;
 
         if (Application.loadedLevelName == "Demo")
         {
@@ -180,7 +179,7 @@ public class LevelsScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (vp_DamageHandler.Counter == Counter)
+        if (Damage.Counter == Counter)
         {
             Debug.Log("Counter: " + Counter);
         }
