@@ -182,6 +182,7 @@ public class LevelsScript : MonoBehaviour
         if (Damage.Counter == Counter)
         {
             Debug.Log("Counter: " + Counter);
+            General.gameComplete = true;
         }
     }
 }

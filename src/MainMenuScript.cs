@@ -241,9 +241,10 @@ public class MainMenuScript : MonoBehaviour
 	public UILabel Points;
 
 	/// <summary>
-	/// Static, so the value set before Application.LoadLevel is still there in the loaded scene.
+	/// HomeScript.levelToLoad under this menu's name: static, so the value set before
+	/// Application.LoadLevel is still there in the loading screen, which opens it.
 	/// </summary>
-	public static int leveltoLoad;
+	public static int leveltoLoad { get { return HomeScript.levelToLoad; } set { HomeScript.levelToLoad = value; } }
 
 	/// <summary>
 	/// Fades in only the main panel and hides all the others, so the menu always opens on the main
