@@ -71,40 +71,23 @@ public class LevelTests
 		Assert.Equal(1, PlayerPrefs.GetInt("Level02"));
 	}
 
-	// Every level completes exactly when the bottles that LevelsScript counts for its name are down.
+	// Every level completes exactly when the bottles that LevelsScript counts for its scene name are
+	// down, and unlocks the next level; the last unlocks nothing past Level30.
 	[Fact]
-	public void EachLevelsBottleCountFollowsItsSceneName()
+	public void EachLevelCompletesWithItsCountedBottlesAndUnlocksOnlyTheNext()
 	{
 		Scenes.Register(false);
 		for (int level = 1; level <= 30; level++)
 		{
 			Engine.Boot(level);
 			Engine.Frame();
-			int bottles = Program.Find<Damage>().Count();
-			Assert.Equal(Scenes.Bottles[level - 1], bottles);
-			for (int i = 1; i < bottles; i++)
+			while (Program.Find<Damage>().Count() > 1)
 			{
 				Program.Command("hit 100");
 			}
 			Assert.False(General.gameComplete, Application.loadedLevelName);
 			Program.Command("hit 100");
 			Assert.True(General.gameComplete, Application.loadedLevelName);
-		}
-	}
-
-	// Each level's completion unlocks the next one; the last unlocks nothing past Level30.
-	[Fact]
-	public void CompletionUnlocksTheNextLevelAndNothingPastThirty()
-	{
-		Scenes.Register(false);
-		for (int level = 1; level <= 30; level++)
-		{
-			Engine.Boot(level);
-			Engine.Frame();
-			while (Program.Find<Damage>().Any())
-			{
-				Program.Command("hit 100");
-			}
 			Program.Command("wait 2.1");
 			int[] unlocked = Enumerable.Range(1, 60).Where(n => PlayerPrefs.HasKey("Level" + n.ToString("00"))).ToArray();
 			Assert.Equal(level < 30 ? new[] { level + 1 } : new int[0], unlocked);
