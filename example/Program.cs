@@ -40,13 +40,14 @@ public static class Program
 	/// <summary>
 	/// Carries out one typed command and returns what the screen shows after it: a script's public
 	/// method pressed as its button, Escape for one frame, "wait S" seconds, "hit D" on the next
-	/// bottle standing, or "out" of bullets.
+	/// bottle standing, "out" of bullets, or a slider's name and the value it is dragged to.
 	/// </summary>
 	public static string Command(string line)
 	{
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float number = 0f;
 		bool numbered = words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+		UISlider dragged = !numbered ? null : Find<UISlider>().FirstOrDefault(slider => slider.gameObject.name == words[0] && slider.enabled && slider.gameObject.activeSelf);
 		if (numbered && words[0] == "wait")
 		{
 			Run((int)Math.Round(number * FramesPerSecond));
@@ -58,6 +59,11 @@ public static class Program
 			{
 				bottle.ApplyDamage(number);
 			}
+			Run(1);
+		}
+		else if (numbered && dragged != null)
+		{
+			dragged.value = Math.Clamp(number, 0f, 1f);
 			Run(1);
 		}
 		else if (line == "Escape")

@@ -17,11 +17,9 @@ public class HomeTests
 		Assert.Contains("label ScoreLabel: Score Earned: 120\n", screen);
 		Assert.DoesNotContain("gun model", screen);
 		Assert.Equal(0.75f, AudioListener.volume);
-		Player.Find<HomeScript>().SoundSlider.value = 0.3f;
-		Player.Do("wait 0.1");
-		Assert.Equal(0.3f, AudioListener.volume);
+		Assert.Contains("volume 0.3,", Player.Do("SettingsButton", "SoundSlider 0.3"));
 		Assert.Equal(0.3f, PlayerPrefs.GetFloat("VOLUME"));
-		Player.Do("CreditsButton", "OnTweenFinished");
+		Assert.Contains("volume 0.3,", Player.Do("CreditsButton", "OnTweenFinished"));
 		Assert.Equal(0.3f, Player.Find<HomeScript>().SoundSlider.value);
 	}
 
