@@ -11,8 +11,6 @@ using UnityEngine;
 
 public static class Program
 {
-	public const int FramesPerSecond = 60;
-
 	/// <summary>
 	/// "main" starts at the 60-level menu, anything else at the home menu.
 	/// </summary>
@@ -50,7 +48,7 @@ public static class Program
 		UISlider dragged = !numbered ? null : Find<UISlider>().FirstOrDefault(slider => slider.gameObject.name == words[0] && slider.enabled && slider.gameObject.activeSelf);
 		if (numbered && words[0] == "wait")
 		{
-			Run((int)Math.Round(number * FramesPerSecond));
+			Run((int)Math.Round(number / Engine.frameTime));
 		}
 		else if (numbered && words[0] == "hit")
 		{
