@@ -45,7 +45,7 @@ public static class Program
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float number = 0f;
 		bool numbered = words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-		UISlider dragged = !numbered ? null : Find<UISlider>().FirstOrDefault(slider => slider.gameObject.name == words[0] && slider.enabled && slider.gameObject.activeSelf);
+		UISlider dragged = !numbered ? null : Find<UISlider>().FirstOrDefault(slider => slider.gameObject.name == words[0] && Showing(slider));
 		if (numbered && words[0] == "wait")
 		{
 			Run((int)Math.Round(number / Engine.frameTime));
@@ -117,13 +117,21 @@ public static class Program
 		foreach (MonoBehaviour script in Find<MonoBehaviour>())
 		{
 			MethodInfo method = script.GetType().GetMethod(handler, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-			if (method != null && script.enabled && script.gameObject.activeSelf)
+			if (method != null && Showing(script))
 			{
 				method.Invoke(script, null);
 				return true;
 			}
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// Whether the part is enabled on an active object, so it runs, draws and takes input.
+	/// </summary>
+	static bool Showing(Behaviour part)
+	{
+		return part.enabled && part.gameObject.activeSelf;
 	}
 
 	/// <summary>
@@ -136,11 +144,11 @@ public static class Program
 		screen.AppendLine("== scene " + Application.loadedLevel + ": " + Application.loadedLevelName + " ==");
 		string panels = string.Join(", ", Find<UITweener>().Where(tween => tween.shown && tween.gameObject.activeSelf).Select(tween => tween.gameObject.name));
 		screen.AppendLine("panels: " + (panels == string.Empty ? "none" : panels));
-		foreach (UILabel label in Find<UILabel>().Where(label => label.enabled && label.gameObject.activeSelf && label.text != string.Empty))
+		foreach (UILabel label in Find<UILabel>().Where(label => Showing(label) && label.text != string.Empty))
 		{
 			screen.AppendLine("label " + label.gameObject.name + ": " + label.text);
 		}
-		string sprites = Ranges(Find<UISprite>().Where(sprite => sprite.enabled && sprite.alpha > 0f && sprite.gameObject.activeSelf).Select(sprite => sprite.gameObject.name));
+		string sprites = Ranges(Find<UISprite>().Where(sprite => Showing(sprite) && sprite.alpha > 0f).Select(sprite => sprite.gameObject.name));
 		if (sprites != string.Empty)
 		{
 			screen.AppendLine("sprites: " + sprites);
