@@ -191,13 +191,13 @@ public class Chawal : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (PlayerPrefs.GetInt("Level2")==1){
+		if (PlayerPrefs.GetInt("Level02")==1){
 
 			lock2.alpha = 0;
 			Half2.alpha = 1;
 			Full2.alpha = 0;
 		}
-		if (PlayerPrefs.GetInt("Level3")==1){
+		if (PlayerPrefs.GetInt("Level03")==1){
 			
 			lock3.alpha = 0;
 			Half3.alpha = 1;
@@ -205,7 +205,7 @@ public class Chawal : MonoBehaviour {
 			Half2.alpha = 0;
 			Full2.alpha = 1;
 		}
-		if (PlayerPrefs.GetInt("Level4")==1){
+		if (PlayerPrefs.GetInt("Level04")==1){
 			
 			lock4.alpha = 0;
 			Half4.alpha = 1;
@@ -213,7 +213,7 @@ public class Chawal : MonoBehaviour {
 			Half3.alpha = 0;
 			Full3.alpha = 1;
 		}
-		if (PlayerPrefs.GetInt("Level5")==1){
+		if (PlayerPrefs.GetInt("Level05")==1){
 			
 			lock5.alpha = 0;
 			Half5.alpha = 1;
@@ -221,7 +221,7 @@ public class Chawal : MonoBehaviour {
 			Half4.alpha = 0;
 			Full4.alpha = 1;
 		}
-		if (PlayerPrefs.GetInt("Level6")==1){
+		if (PlayerPrefs.GetInt("Level06")==1){
 			
 			lock6.alpha = 0;
 			Half6.alpha = 1;
@@ -229,7 +229,7 @@ public class Chawal : MonoBehaviour {
 			Half5.alpha = 0;
 			Full5.alpha = 1;
 		}
-		if (PlayerPrefs.GetInt("Level7")==1){
+		if (PlayerPrefs.GetInt("Level07")==1){
 			
 			lock7.alpha = 0;
 			Half7.alpha = 1;
@@ -237,7 +237,7 @@ public class Chawal : MonoBehaviour {
 			Half6.alpha = 0;
 			Full6.alpha = 1;
 		}
-		if (PlayerPrefs.GetInt("Level8")==1){
+		if (PlayerPrefs.GetInt("Level08")==1){
 			
 			lock8.alpha = 0;
 			Half8.alpha = 1;
@@ -245,7 +245,7 @@ public class Chawal : MonoBehaviour {
 			Half7.alpha = 0;
 			Full7.alpha = 1;
 		}
-		if (PlayerPrefs.GetInt("Level9")==1){
+		if (PlayerPrefs.GetInt("Level09")==1){
 			
 			lock9.alpha = 0;
 			Half9.alpha = 1;

@@ -8,7 +8,7 @@ public class MainMenuScript : MonoBehaviour
 {
 	/// <summary>
 	/// Lock sprites for levels 2 to 60. Level 1 has none because it can always be played. A lock is
-	/// hidden once the matching "LevelN" key is 1.
+	/// hidden once the matching key, "Level02" to "Level60", is 1.
 	/// </summary>
 	public UISprite lock2;
 	public UISprite lock3;
@@ -286,15 +286,15 @@ public class MainMenuScript : MonoBehaviour
 
 		// These blocks must stay in ascending order. Each unlocked level shows its own Half and
 		// turns the previous level's Half into Full, so every block overrides part of the one
-		// before it. Example: with Level2, Level3 and Level4 set to 1, levels 2 and 3 end up Full
+		// before it. Example: with Level02, Level03 and Level04 set to 1, levels 2 and 3 end up Full
 		// and level 4 Half. A missing key reads as 0 and leaves that lock showing.
-		if(PlayerPrefs.GetInt("Level2")==1)
+		if(PlayerPrefs.GetInt("Level02")==1)
 		{
 			lock2.alpha=0;
 			Half2.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level3")==1)
+		if(PlayerPrefs.GetInt("Level03")==1)
 		{
 			lock3.alpha=0;
 			Half3.alpha=1;
@@ -302,7 +302,7 @@ public class MainMenuScript : MonoBehaviour
 			Full2.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level4")==1)
+		if(PlayerPrefs.GetInt("Level04")==1)
 		{
 			lock4.alpha=0;
 			Half4.alpha=1;
@@ -310,7 +310,7 @@ public class MainMenuScript : MonoBehaviour
 			Full3.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level5")==1)
+		if(PlayerPrefs.GetInt("Level05")==1)
 		{
 			lock5.alpha=0;
 			Half5.alpha=1;
@@ -318,7 +318,7 @@ public class MainMenuScript : MonoBehaviour
 			Full4.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level6")==1)
+		if(PlayerPrefs.GetInt("Level06")==1)
 		{
 			lock6.alpha=0;
 			Half6.alpha=1;
@@ -326,7 +326,7 @@ public class MainMenuScript : MonoBehaviour
 			Full5.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level7")==1)
+		if(PlayerPrefs.GetInt("Level07")==1)
 		{
 			lock7.alpha=0;
 			Half7.alpha=1;
@@ -334,7 +334,7 @@ public class MainMenuScript : MonoBehaviour
 			Full6.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level8")==1)
+		if(PlayerPrefs.GetInt("Level08")==1)
 		{
 			lock8.alpha=0;
 			Half8.alpha=1;
@@ -342,7 +342,7 @@ public class MainMenuScript : MonoBehaviour
 			Full7.alpha=1;
 		}
 
-		if(PlayerPrefs.GetInt("Level9")==1)
+		if(PlayerPrefs.GetInt("Level09")==1)
 		{
 			lock9.alpha=0;
 			Half9.alpha=1;
@@ -960,12 +960,12 @@ public class MainMenuScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A press on a locked level does nothing: no value is set and no scene loads unless "Level2"
+	/// A press on a locked level does nothing: no value is set and no scene loads unless "Level02"
 	/// is 1. SelectLevel3 to SelectLevel60 follow the same pattern.
 	/// </summary>
 	public void SelectLevel2()
 	{
-		if(PlayerPrefs.GetInt("Level2")==1)
+		if(PlayerPrefs.GetInt("Level02")==1)
 		{
 			leveltoLoad=2;
 			Application.LoadLevel(61);
@@ -974,7 +974,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel3()
 	{
-		if(PlayerPrefs.GetInt("Level3")==1)
+		if(PlayerPrefs.GetInt("Level03")==1)
 		{
 			leveltoLoad=3;
 			Application.LoadLevel(61);
@@ -983,7 +983,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel4()
 	{
-		if(PlayerPrefs.GetInt("Level4")==1)
+		if(PlayerPrefs.GetInt("Level04")==1)
 		{
 			leveltoLoad=4;
 			Application.LoadLevel(61);
@@ -992,7 +992,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel5()
 	{
-		if(PlayerPrefs.GetInt("Level5")==1)
+		if(PlayerPrefs.GetInt("Level05")==1)
 		{
 			leveltoLoad=5;
 			Application.LoadLevel(61);
@@ -1001,7 +1001,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel6()
 	{
-		if(PlayerPrefs.GetInt("Level6")==1)
+		if(PlayerPrefs.GetInt("Level06")==1)
 		{
 			leveltoLoad=6;
 			Application.LoadLevel(61);
@@ -1010,7 +1010,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel7()
 	{
-		if(PlayerPrefs.GetInt("Level7")==1)
+		if(PlayerPrefs.GetInt("Level07")==1)
 		{
 			leveltoLoad=7;
 			Application.LoadLevel(61);
@@ -1019,7 +1019,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel8()
 	{
-		if(PlayerPrefs.GetInt("Level8")==1)
+		if(PlayerPrefs.GetInt("Level08")==1)
 		{
 			leveltoLoad=8;
 			Application.LoadLevel(61);
@@ -1028,7 +1028,7 @@ public class MainMenuScript : MonoBehaviour
 
 	public void SelectLevel9()
 	{
-		if(PlayerPrefs.GetInt("Level9")==1)
+		if(PlayerPrefs.GetInt("Level09")==1)
 		{
 			leveltoLoad=9;
 			Application.LoadLevel(61);

@@ -40,19 +40,23 @@ public class MainMenuTests
 		}
 	}
 
-	// M3, K1: each unlocked level shows its Half and turns the one before it Full, in ascending order.
+	// M3, K1: each unlocked level shows its Half and turns the one before it Full, in ascending order;
+	// finishing level 1 unlocks level 2 on both.
 	[Fact]
 	public void LevelMapsShowLocksHalvesAndFullsFromTheSavedLevels()
 	{
-		string screen = Player.Start(true, ("Level2", 1), ("Level3", 1), ("Level4", 1));
+		string screen = Player.Start(true, ("Level02", 1), ("Level03", 1), ("Level04", 1));
 		Assert.Contains("sprites: lock5-60, Half4, Full2-3, previousButton, nextButton, map lock5-60, map Half4, map Full2-3\n", screen);
+		Player.Start(true);
+		screen = Player.Do("SelectLevel1", "wait 3.1", "hit 100", "hit 100", "hit 100", "hit 100", "wait 2.1", "MainMenuButton", "wait 3.1");
+		Assert.Contains("sprites: lock3-60, Half2, previousButton, nextButton, map lock3-60, map Half2\n", screen);
 	}
 
 	// M4
 	[Fact]
 	public void APickedLevelIsTheOneTheLoadingScreenOpens()
 	{
-		Player.Start(true, ("Level2", 1));
+		Player.Start(true, ("Level02", 1));
 		Assert.Contains("== scene 0: Main Menu ==", Player.Do("SelectLevel5"));
 		Assert.Contains("== scene 61: Loading ==", Player.Do("SelectLevel2"));
 		Assert.Contains("== scene 2: 1 - Swing ==", Player.Do("wait 3.1"));
