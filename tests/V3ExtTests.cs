@@ -43,6 +43,7 @@ public class V3ExtTests
 		Assert.Equal(0f, V3Ext.AngleDistOnPlane(up, forward, up));
 		Assert.Equal(45f, V3Ext.AngleWithPlaneProject(new Vector3(1, 1, 0), up), 3);
 		Assert.Equal(0f, V3Ext.AngleWithPlaneProject(Vector3.zero, up));
+		Assert.Equal(90f, V3Ext.AngleWithPlaneProject(new Vector3(0, -2, 0), up));
 		Vector2 dir = V3Ext.ToNormalDir2D(new Vector3(3, 7, 4));
 		Assert.Equal(0.6f, dir.x, 5);
 		Assert.Equal(0.8f, dir.y, 5);

@@ -89,6 +89,7 @@ namespace OBDEZA {
 			Dbg.Assert( n != Vector3.zero, "V3Ext.AngleWithPlaneProject: normal is zero vec" );
 			if( A == Vector3.zero ) { return 0.0f; }
 			Vector3 B = Vector3.ProjectOnPlane( A, n );
+			if( B == Vector3.zero ) { return 90.0f; }
 			// The result is in 0..90 degrees, the tilt of A out of the plane.
 			float angle = Vector3.Angle( A, B );
 			return angle;
