@@ -14,7 +14,7 @@ public class HomeScript : MonoBehaviour {
 		public static int SelectedGun;
 
 		public UILabel errorText;
-		private float errortimer;
+		private float errortimer = 2f;
 
 		public GameObject Gun1;
 		public GameObject Gun2;
