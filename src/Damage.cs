@@ -22,7 +22,7 @@ public class Damage : MonoBehaviour
 		BottleHealth -= damage;
 
 
-		if(BottleHealth <= 0)
+		if(BottleHealth <= 0 && BottleHealth + damage > 0)
 		{
 			Destroy(gameObject);
 			ScoreManager.score = ScoreManager.score + scoreValue;
