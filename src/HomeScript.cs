@@ -1107,13 +1107,17 @@ public class HomeScript : MonoBehaviour {
 
 	public void NextButton(){
 	
-			GunCounter++;
+			if(GunCounter < 2){
+				GunCounter++;
+			}
 
 	}
 
 	public void PreviousButton(){
 	
-			GunCounter--;
+			if(GunCounter > 0){
+				GunCounter--;
+			}
 
 	}
 

@@ -766,7 +766,7 @@ public class MainMenuScript : MonoBehaviour
 			Gun2.SetActive(false);
 			Gun3.SetActive(false);
 			// The previous arrow sprite is hidden at the first gun and the next arrow at the
-			// second. NextButton and PreviousButton change GunCounter without bounds.
+			// second. NextButton and PreviousButton stop at the first and last gun.
 			previousButton.enabled=false;
 			nextButton.enabled=true;
 			GunName.text="Pistol";
@@ -1574,12 +1574,18 @@ public class MainMenuScript : MonoBehaviour
 
 	public void NextButton()
 	{
-		GunCounter++;
+		if(GunCounter<1)
+		{
+			GunCounter++;
+		}
 	}
 
 	public void PreviousButton()
 	{
-		GunCounter--;
+		if(GunCounter>0)
+		{
+			GunCounter--;
+		}
 	}
 
 }
