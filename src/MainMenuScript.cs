@@ -275,7 +275,7 @@ public class MainMenuScript : MonoBehaviour
 	{
 		// Read from PlayerPrefs every frame rather than from Point, so the label shows a purchase
 		// as soon as it is saved.
-		Points.text=("Total Points Earned: "+PlayerPrefs.GetInt("SCORE")).ToString();
+		Points.text="Total Points Earned: "+PlayerPrefs.GetInt("SCORE");
 
 		// GetKey is true on every frame the key is held, so the quit panel's forward tween is
 		// replayed on each of those frames.
