@@ -396,7 +396,7 @@ public class General : MonoBehaviour
 		PauseTopContainer.PlayForward ();
 		PauseRightContainer.PlayForward ();
 		PauseLeftContainer.PlayForward ();
-		ControlsPanel.GetComponent<TweenAlpha> ().PlayReverse ();
+		ControlsPanel.PlayReverse ();
 
 	}
 	public void ResumeGameButton()
