@@ -356,7 +356,7 @@ public class General : MonoBehaviour
 
 				RemainingTimeText.enabled = true;
 				RemainingTimeText.text = string.Format("{0:0} : {1:0}", Minutes, Seconds);
-				ScoreText.text = string.Empty + ScoreManager.score;
+				ScoreText.text = ScoreManager.score.ToString ();
 			}
 
 		}
