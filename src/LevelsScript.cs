@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using admob;
-
 public class LevelsScript : MonoBehaviour
 {
     public static int Counter;
