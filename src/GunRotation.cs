@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class GunRotation : MonoBehaviour
 {
-	
-	public GunRotation()
-	{
-		
-	}
 	// Use this for initialization
 	void Start()
 	{
