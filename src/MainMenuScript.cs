@@ -812,14 +812,14 @@ public class MainMenuScript : MonoBehaviour
 			}
 		}
 	}
-	//Main Menu MEthods
+	//Main Menu Methods
 	public void Play()
 	{
 		MainPanel.GetComponent<TweenAlpha>().PlayReverse();
 		LevelsPanel1.GetComponent<TweenAlpha>().PlayForward();
 	}
 
-	//Selct level folder Methods
+	//Select level folder Methods
 	public void BackToMainMenuFromLevelPanel1()
 	{
 		MainPanel.GetComponent<TweenAlpha>().PlayForward();
