@@ -368,7 +368,7 @@ public class HomeScript : MonoBehaviour {
 		}
 
 				
-		if(errorText.enabled == true){
+		if(errorText.enabled){
 			
 			if(errortimer >= 0){
 				
